@@ -1,0 +1,10 @@
+namespace UnityLibs
+{
+    public class Logger
+    {
+        public static void info(string message)
+        {
+            UnityEngine.Debug.Log(message);
+        }
+    }
+}

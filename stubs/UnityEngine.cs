@@ -1,0 +1,87 @@
+// Stand-in for the Unity engine, which can't run here: only the members that UnityLibs calls.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Object
+    {
+        protected static readonly List<Object> scene = new List<Object>();
+
+        public string name;
+
+        public static Object Instantiate(Object original)
+        {
+            var copy = (Object)original.MemberwiseClone();
+            copy.name = original.name + "(Clone)";
+            if (copy is GameObject item)
+            {
+                item.transform = new Transform { localScale = item.transform.localScale };
+            }
+            scene.Add(copy);
+            return copy;
+        }
+
+        public static void Destroy(Object obj)
+        {
+            scene.Remove(obj);
+        }
+    }
+
+    public class GameObject : Object
+    {
+        public Transform transform = new Transform();
+
+        public bool activeSelf { get; private set; } = true;
+
+        public GameObject(string name)
+        {
+            this.name = name;
+        }
+
+        public void SetActive(bool value)
+        {
+            activeSelf = value;
+        }
+
+        public static GameObject Find(string name)
+        {
+            return scene.Find(o => o.name == name && ((GameObject)o).activeSelf) as GameObject;
+        }
+    }
+
+    public class Transform
+    {
+        public Transform parent;
+        public Vector3 localScale = new Vector3(1, 1, 1);
+    }
+
+    public struct Vector3
+    {
+        public float x, y, z;
+
+        public Vector3(float x, float y, float z)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+    }
+
+    public static class Resources
+    {
+        public static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
+
+        public static Object Load(string path)
+        {
+            return prefabs.TryGetValue(path, out var prefab) ? prefab : null;
+        }
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            System.Console.WriteLine(message);
+        }
+    }
+}
