@@ -36,9 +36,8 @@ namespace UnityLibs
 
         public static GameObject createUnique(GameObject prefab, GameObject parent = null, bool active = true)
         {
-            // GameObject.Find matches only active objects, so an inactive copy of this prefab is
-            // not found and a second one gets created.
-            var obj = GameObject.Find(prefab.name);
+            // GameObject.Find would miss an inactive copy, so the search includes inactive objects.
+            var obj = Array.Find(UnityEngine.Object.FindObjectsOfType<GameObject>(true), o => o.name == prefab.name);
 
             if (obj == null)
             {
@@ -63,7 +62,7 @@ namespace UnityLibs
 
         public static GameObject createUniqueWithDestroy(GameObject prefab, GameObject parent = null, bool active = true)
         {
-            var obj = GameObject.Find(prefab.name);
+            var obj = Array.Find(UnityEngine.Object.FindObjectsOfType<GameObject>(true), o => o.name == prefab.name);
 
             if (obj != null)
             {

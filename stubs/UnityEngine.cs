@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine, which can't run here: only the members that UnityLibs calls.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -19,6 +20,11 @@ namespace UnityEngine
             }
             scene.Add(copy);
             return copy;
+        }
+
+        public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object
+        {
+            return scene.OfType<T>().Where(o => includeInactive || (o as GameObject).activeSelf).ToArray();
         }
 
         public static void Destroy(Object obj)
@@ -41,11 +47,6 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             activeSelf = value;
-        }
-
-        public static GameObject Find(string name)
-        {
-            return scene.Find(o => o.name == name && ((GameObject)o).activeSelf) as GameObject;
         }
     }
 

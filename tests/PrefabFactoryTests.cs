@@ -38,6 +38,10 @@ public class PrefabFactoryTests
 
         var first = PrefabFactory.createUnique(prefab);
         Assert.Same(first, PrefabFactory.createUnique("Prefabs/Player"));
+
+        var shop = new GameObject("Shop");
+        var hidden = PrefabFactory.createUnique(shop, null, false);
+        Assert.Same(hidden, PrefabFactory.createUnique(shop, null, false));
     }
 
     [Fact]
@@ -47,10 +51,9 @@ public class PrefabFactoryTests
         Resources.prefabs["Prefabs/Hud"] = prefab;
 
         var first = PrefabFactory.createUniqueWithDestroy("Prefabs/Hud");
-        Assert.Same(first, GameObject.Find("Hud"));
+        Assert.NotSame(first, PrefabFactory.createUniqueWithDestroy(prefab, null, false));
 
-        var second = PrefabFactory.createUniqueWithDestroy(prefab, null, false);
-        Assert.NotSame(first, second);
-        Assert.Null(GameObject.Find("Hud"));
+        var last = PrefabFactory.createUniqueWithDestroy(prefab);
+        Assert.Same(last, Assert.Single(Object.FindObjectsOfType<GameObject>(true), o => o.name == "Hud"));
     }
 }
