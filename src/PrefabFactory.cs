@@ -9,7 +9,7 @@ namespace UnityLibs
         {
             Logger.info("[Prefab] Prefab => " + prefab.name + ", Name => " + name + ", Active => " + active);
             
-            var item = UnityEngine.Object.Instantiate(prefab) as GameObject;
+            var item = UnityEngine.Object.Instantiate(prefab);
 
             // Instantiate adds "(Clone)" to the name, so the copy is given the prefab's plain name
             // when no name is passed.

@@ -10,9 +10,9 @@ namespace UnityEngine
 
         public string name;
 
-        public static Object Instantiate(Object original)
+        public static T Instantiate<T>(T original) where T : Object
         {
-            var copy = (Object)original.MemberwiseClone();
+            var copy = (T)original.MemberwiseClone();
             copy.name = original.name + "(Clone)";
             if (copy is GameObject item)
             {
