@@ -18,7 +18,7 @@ namespace UnityLibs
             // The scale is reset after parenting because assigning transform.parent keeps the
             // world transform and adjusts localScale, so this order leaves the copy at scale 1
             // relative to its parent.
-            item.transform.localScale = new Vector3(1, 1, 1);
+            item.transform.localScale = Vector3.one;
 
             item.SetActive(active);
 

@@ -53,11 +53,13 @@ namespace UnityEngine
     public class Transform
     {
         public Transform parent;
-        public Vector3 localScale = new Vector3(1, 1, 1);
+        public Vector3 localScale = Vector3.one;
     }
 
     public struct Vector3
     {
+        public static readonly Vector3 one = new Vector3(1, 1, 1);
+
         public float x, y, z;
 
         public Vector3(float x, float y, float z)

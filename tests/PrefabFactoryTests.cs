@@ -13,7 +13,7 @@ public class PrefabFactoryTests
         var item = PrefabFactory.create(prefab, "Boss", parent, false);
         Assert.Equal("Boss", item.name);
         Assert.Same(parent.transform, item.transform.parent);
-        Assert.Equal(new Vector3(1, 1, 1), item.transform.localScale);
+        Assert.Equal(Vector3.one, item.transform.localScale);
         Assert.False(item.activeSelf);
 
         item = PrefabFactory.create(prefab);
